@@ -1,7 +1,7 @@
 #!/bin/bash
 # One check a job of the user-detail control, through the site as `make run` serves it.
 cd "$(dirname "$0")/.."
-setsid make run > /tmp/userdetail-run.log 2>&1 &
+setsid make run > "$(mktemp)" 2>&1 &
 trap "kill -- -$!" EXIT
 url=http://127.0.0.1:8080/
 for i in $(seq 120); do page=$(curl -sf $url) && break; sleep 1; done
