@@ -6,7 +6,7 @@
 <p>User ID <telerik:RadTextBox ID="TextUserID" runat="server" /></p>
 <p>UPN <telerik:RadTextBox ID="TextUpnInput" runat="server" /></p>
 <p>Password <telerik:RadTextBox ID="TextPassword" runat="server" TextMode="Password" /></p>
-<p>First name <telerik:RadTextBox ID="TextFirsName" runat="server" /></p>
+<p>First name <telerik:RadTextBox ID="TextFirstName" runat="server" /></p>
 <p>Last name <telerik:RadTextBox ID="TextUserInput" runat="server" /></p>
 <p>Display name <telerik:RadTextBox ID="TextDisplayName" runat="server" /></p>
 <p>Phone <telerik:RadTextBox ID="TextPhone" runat="server" /></p>

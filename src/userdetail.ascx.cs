@@ -10,7 +10,7 @@ public class View_Page_User_UserControl_UserDetail : System.Web.UI.UserControl
     protected Telerik.Web.UI.RadTextBox TextUserID;
     protected Telerik.Web.UI.RadTextBox TextUpnInput;
     protected Telerik.Web.UI.RadTextBox TextPassword;
-    protected Telerik.Web.UI.RadTextBox TextFirsName;
+    protected Telerik.Web.UI.RadTextBox TextFirstName;
     protected Telerik.Web.UI.RadTextBox TextUserInput;
     protected Telerik.Web.UI.RadTextBox TextDisplayName;
     protected Telerik.Web.UI.RadTextBox TextPhone;
@@ -63,7 +63,7 @@ public class View_Page_User_UserControl_UserDetail : System.Web.UI.UserControl
         {
             modifyUserInfo.UPN = TextUpnInput.Text;
             modifyUserInfo.Password = TextPassword.Text;
-            modifyUserInfo.FirstName = TextFirsName.Text;
+            modifyUserInfo.FirstName = TextFirstName.Text;
             modifyUserInfo.LastName = TextUserInput.Text;
             modifyUserInfo.DisplayName = TextDisplayName.Text;
             // A selected value of "-1" is sent to the host as an empty parent group; any other
