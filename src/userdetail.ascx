@@ -7,7 +7,7 @@
 <p>UPN <telerik:RadTextBox ID="TextUpnInput" runat="server" /></p>
 <p>Password <telerik:RadTextBox ID="TextPassword" runat="server" TextMode="Password" /></p>
 <p>First name <telerik:RadTextBox ID="TextFirstName" runat="server" /></p>
-<p>Last name <telerik:RadTextBox ID="TextUserInput" runat="server" /></p>
+<p>Last name <telerik:RadTextBox ID="TextLastName" runat="server" /></p>
 <p>Display name <telerik:RadTextBox ID="TextDisplayName" runat="server" /></p>
 <p>Phone <telerik:RadTextBox ID="TextPhone" runat="server" /></p>
 <p>Parent group <telerik:RadComboBox ID="ComboParentGroup" runat="server" DataSourceID="gCollection" AppendDataBoundItems="true">

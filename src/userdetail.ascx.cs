@@ -11,7 +11,7 @@ public class View_Page_User_UserControl_UserDetail : System.Web.UI.UserControl
     protected Telerik.Web.UI.RadTextBox TextUpnInput;
     protected Telerik.Web.UI.RadTextBox TextPassword;
     protected Telerik.Web.UI.RadTextBox TextFirstName;
-    protected Telerik.Web.UI.RadTextBox TextUserInput;
+    protected Telerik.Web.UI.RadTextBox TextLastName;
     protected Telerik.Web.UI.RadTextBox TextDisplayName;
     protected Telerik.Web.UI.RadTextBox TextPhone;
     protected Telerik.Web.UI.RadComboBox ComboUserPolicy;
@@ -64,7 +64,7 @@ public class View_Page_User_UserControl_UserDetail : System.Web.UI.UserControl
             modifyUserInfo.UPN = TextUpnInput.Text;
             modifyUserInfo.Password = TextPassword.Text;
             modifyUserInfo.FirstName = TextFirstName.Text;
-            modifyUserInfo.LastName = TextUserInput.Text;
+            modifyUserInfo.LastName = TextLastName.Text;
             modifyUserInfo.DisplayName = TextDisplayName.Text;
             // A selected value of "-1" is sent to the host as an empty parent group; any other
             // value passes through unchanged.

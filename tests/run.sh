@@ -31,7 +31,7 @@ check pick '>Admin<' '>1920x1080<' '>On<' '>Manual<' '>Both ways<' '>Full<' '>Be
 
 save() { # parent group, policy
     post '' SaveBtn=Save ComboParentGroup=$1 ComboUserPolicy=$2 TextUserID=u7 TextUpnInput=ann@x.org \
-        TextPassword=s3cret TextFirstName=Ann TextUserInput=Lee 'TextDisplayName=Ann Lee' TextPhone=555-0100
+        TextPassword=s3cret TextFirstName=Ann TextLastName=Lee 'TextDisplayName=Ann Lee' TextPhone=555-0100
 }
 save -1 10001
 check save 'UPN: ann@x.org<' 'Password: s3cret<' 'FirstName: Ann<' 'LastName: Lee<' 'DisplayName: Ann Lee<' \
