@@ -1,6 +1,6 @@
 <%@ Control Language="C#" Inherits="View_Page_User_UserControl_UserDetail" %>
 <%@ Register TagPrefix="telerik" Namespace="Telerik.Web.UI" Assembly="Telerik.Web.UI" %>
-<telerik:RadAjaxManagerProxy ID="AjaxManagerProx2" runat="server" />
+<telerik:RadAjaxManagerProxy ID="AjaxManagerProxy" runat="server" />
 <asp:ObjectDataSource ID="pCollection" runat="server" TypeName="PolicyModel" SelectMethod="GetPolicies" />
 <asp:ObjectDataSource ID="gCollection" runat="server" TypeName="PolicyModel" SelectMethod="GetGroups" />
 <p>User ID <telerik:RadTextBox ID="TextUserID" runat="server" /></p>

@@ -6,7 +6,7 @@ using System.Web.UI.WebControls;
 
 public class View_Page_User_UserControl_UserDetail : System.Web.UI.UserControl
 {
-    protected Telerik.Web.UI.RadAjaxManagerProxy AjaxManagerProx2;
+    protected Telerik.Web.UI.RadAjaxManagerProxy AjaxManagerProxy;
     protected Telerik.Web.UI.RadTextBox TextUserID;
     protected Telerik.Web.UI.RadTextBox TextUpnInput;
     protected Telerik.Web.UI.RadTextBox TextPassword;
