@@ -97,11 +97,10 @@ public class View_Page_User_UserControl_UserDetail : System.Web.UI.UserControl
     {
         try
         {
-            string strPolicyID = e.Value;
             // A value that is not a number, or a policy ID with no match in
             // PolicyModel.pCollection, throws here and is swallowed below, leaving the previous
             // details on screen.
-            SetPolicyTable(Convert.ToInt32(strPolicyID));
+            SetPolicyTable(Convert.ToInt32(e.Value));
         }
         catch
         { 
